@@ -134,7 +134,7 @@ public class playerMovementScript : MonoBehaviour
     }
     private void OnTriggerExit2D(Collider2D collision)
     {
-        if (collision.name == "Water")
+        if (collision.name == "Water Collidable")
         {
             waterParticle.Stop();
         }

@@ -1,4 +1,4 @@
-// The start: the engine's part, no more. It builds the scenes and runs a frame a typed line.
+// The start: it does the engine's part, a frame a typed line.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.Tilemaps;

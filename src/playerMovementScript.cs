@@ -59,6 +59,9 @@ public class playerMovementScript : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.X) && maskPickedUp[1]) 
         {
             equippedMask = 1;
+            tilemaps[0].enabled = false;
+            tilemaps[0].GetComponent<TilemapCollider2D>().enabled = false;
+            tilemaps[2].enabled = false;
             tilemaps[1].enabled = true;
             tilemaps[1].GetComponent<TilemapCollider2D>().enabled = true;
 

@@ -1,4 +1,4 @@
-// The rest of the Unity stand-in: the other namespaces that src/ uses.
+// The rest of the Unity stand-in.
 namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
@@ -9,7 +9,7 @@ namespace UnityEngine.SceneManagement
         {
             GameObject.scene.Clear();
             scenes[sceneBuildIndex]();
-            Array.ForEach(GameObject.scene.ToArray(), gameObject => gameObject.SendMessage("Start"));
+            GameObject.scene.ForEach(gameObject => gameObject.SendMessage("Start"));
         }
     }
 }

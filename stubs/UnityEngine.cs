@@ -1,4 +1,4 @@
-// A plain stand-in for Unity, not rebuilt here: the members that src/ and example/ call.
+// A plain stand-in for Unity, not rebuilt here.
 using System.Reflection;
 
 namespace UnityEngine;
@@ -51,7 +51,7 @@ public class Behaviour : Component { public bool enabled = true; }
 
 public class MonoBehaviour : Behaviour { }
 
-public class Renderer : Component { public bool enabled = true; }
+public class Renderer : Behaviour { }
 
 public class SpriteRenderer : Renderer { public Sprite sprite; }
 
@@ -76,14 +76,14 @@ public struct Vector2
 {
     public float x, y;
     public Vector2(float x, float y) => (this.x, this.y) = (x, y);
-    public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
+    public static Vector2 operator *(Vector2 a, float d) => new(a.x * d, a.y * d);
 }
 
 public struct Vector3
 {
     public float x, y, z;
     public Vector3(float x, float y, float z) => (this.x, this.y, this.z) = (x, y, z);
-    public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
+    public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => new(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
     public override string ToString() => FormattableString.Invariant($"({x:F2}, {y:F2})");
 }
 
@@ -101,7 +101,7 @@ public static class Application
 
 public static class Input
 {
-    public static string line = ""; // the keyboard: this frame's typed line
+    public static string line = "";
     public static bool GetKeyDown(KeyCode key) => line == key.ToString();
     public static float GetAxisRaw(string axisName) => line == (axisName == "Horizontal" ? "right" : "up") ? 1 : line == (axisName == "Horizontal" ? "left" : "down") ? -1 : 0;
 }

@@ -26,7 +26,7 @@ public class GameTests
     public void Masks()
     {
         Assert.DoesNotContain("shown", Run("StartGame\nZ\nX"));
-        Assert.Contains("shown solid, Layer 1 (0.00, 0.00) shown solid, Layer 2 (0.00, 0.00) shown, Layer 3 (0.00, 0.00) shown, Water", Run("StartGame\nenter Mask 1\nenter Mask 2\nZ\nX"));
+        Assert.Matches(@"Layer 0.{13} shown solid, Layer 1.{13} shown solid, Layer 2.{13} shown, Layer 3.{13}, W.*\n.*Layer 0.{13}, Layer 1.{13} shown solid, Layer 2.{13}, Layer 3.{13} shown, W", Run("StartGame\nenter Mask 1\nenter Mask 2\nZ\nX"));
     }
 
     [Fact]
